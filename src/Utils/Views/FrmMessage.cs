@@ -19,9 +19,7 @@ namespace TALDAVEL.Framework.Utils.Views
             this.ClientSize = new Size(400, 90);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.ControlBox = false;
-            this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterScreen;
-            this.TopMost = true;
             lblMessage.SetBounds(12, 10, 376, 20);
             progressBar.SetBounds(12, 34, 376, 20);
             lblWorkPath.SetBounds(12, 60, 376, 20);
