@@ -79,6 +79,8 @@ namespace TALDAVEL.Framework.Platform.Helper
 			int h = this.Size.Height;
 			e.Graphics.DrawRectangle(pen,0,0,w,h);
 			e.Graphics.FillRectangle(brush,0,0,w,h);
+			pen.Dispose();
+			brush.Dispose();
 		}
 		[
 		Category("OpaqueLayer"),

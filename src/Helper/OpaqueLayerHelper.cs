@@ -5,6 +5,7 @@ namespace TALDAVEL.Framework.Platform.Helper
     using System;
     using System.Windows.Forms;
     using System.Drawing.Drawing2D;
+    using TALDAVEL.Framework.Utils;
     /// <summary>
     /// Holds a single overlay for the whole process, so only one window can be covered at a time.
     /// </summary>
@@ -17,10 +18,11 @@ namespace TALDAVEL.Framework.Platform.Helper
             try
             {
                 //初始化
-                if (m_OpaqueLayer == null)
+                if (m_OpaqueLayer == null || m_OpaqueLayer.Parent == null)
                 {
-                    // Only the first call creates and attaches the overlay; later calls while it
-                    // exists ignore control and alpha and just show it again.
+                    // Only a call with no attached overlay creates and attaches one; later calls
+                    // while it is attached ignore control and alpha and just show it again. An
+                    // overlay disposed with its closed window, or whose Add failed, has no parent.
                     m_OpaqueLayer = new OpaqueLayer(alpha, isShowLoadingImage);
                     control.Controls.Add(m_OpaqueLayer);
                     // Fill plus BringToFront makes it cover every sibling on the host control.
@@ -30,9 +32,9 @@ namespace TALDAVEL.Framework.Platform.Helper
                 m_OpaqueLayer.Enabled = true;
                 m_OpaqueLayer.Visible = true;
             }
-            catch
+            catch (Exception ex)
             {
-
+                LogAPI.Debug(ex);
             }
         }
 
@@ -50,8 +52,9 @@ namespace TALDAVEL.Framework.Platform.Helper
                     m_OpaqueLayer = null;
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                LogAPI.Debug(ex);
             }
             
         }

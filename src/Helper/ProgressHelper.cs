@@ -187,6 +187,7 @@ namespace TALDAVEL.Framework.Platform.Helper
         static Thread thread = null;
         public static void ShowProcessBar(string text, bool canClose = true)
         {
+            CanClose = canClose;
             try
             {
                 // The double counts are cut to int here; any fractional part is dropped.

@@ -1,12 +1,14 @@
 using System.Drawing;
 using System.Windows.Forms;
+using TALDAVEL.Framework.Platform.Helper;
 using TALDAVEL.Framework.Platform.Interface;
 
 namespace TALDAVEL.Framework.Utils.Views
 {
     /// <summary>
-    /// 进度窗口: a message, a progress bar and a work path. It has no close box, since the same
-    /// window serves every run.
+    /// 进度窗口: a message, a progress bar and a work path. It has a close box only while
+    /// ProgressHelper.CanClose is set, and closing it only hides it, since the same window serves
+    /// every run.
     /// </summary>
     public class FrmMessage : Form, IProgress
     {
@@ -28,6 +30,7 @@ namespace TALDAVEL.Framework.Utils.Views
 
         public void ShowProgressBar(string message = "", int CountProgress = 0, int currentProgress = 0, string caption = "提示")
         {
+            this.ControlBox = ProgressHelper.CanClose;
             this.Show();
             UpdateProgressBarMessage(message, CountProgress, currentProgress, caption);
         }
@@ -44,6 +47,16 @@ namespace TALDAVEL.Framework.Utils.Views
             }
             //调用方在忙碌的代码中更新进度, 所以立即重绘
             this.Refresh();
+        }
+
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                this.Hide();
+            }
+            base.OnFormClosing(e);
         }
 
         public void CloseProgressBar()
