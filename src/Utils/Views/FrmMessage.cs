@@ -20,7 +20,6 @@ namespace TALDAVEL.Framework.Utils.Views
         {
             this.ClientSize = new Size(400, 90);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.ControlBox = false;
             this.StartPosition = FormStartPosition.CenterScreen;
             lblMessage.SetBounds(12, 10, 376, 20);
             progressBar.SetBounds(12, 34, 376, 20);
