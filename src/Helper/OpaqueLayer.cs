@@ -37,8 +37,7 @@ namespace TALDAVEL.Framework.Platform.Helper
                 LoadingImage.SizeMode = PictureBoxSizeMode.AutoSize;
                 // Worked out from the overlay's size at construction, before it is docked; Anchor
                 // None then keeps the image centred as the overlay is resized.
-                Point p = new Point(this.Location.X + (this.Width - LoadingImage.Width)/2, this.Location.Y + (this.Height - LoadingImage.Height)/2);
-                LoadingImage.Location = p;
+                LoadingImage.Location = new Point(this.Location.X + (this.Width - LoadingImage.Width)/2, this.Location.Y + (this.Height - LoadingImage.Height)/2);
                 LoadingImage.Anchor = (System.Windows.Forms.AnchorStyles.None);
                 this.Controls.Add(LoadingImage);
             }

@@ -1,5 +1,3 @@
-using System;
-
 namespace TALDAVEL.Framework.Platform.Helper
 {
     using System;
